@@ -31,7 +31,7 @@ namespace CharRibbon
         public e_Style Style
         {
             get { return _Style; }
-            set { _Style = value; this.Refresh(); }
+            set { _Style = value; this.Refresh(); ribbonStyleChanged?.Invoke(this, EventArgs.Empty); }
         }
         public Color GradientStart
         {
@@ -85,9 +85,6 @@ namespace CharRibbon
         }
 
         #endregion
-        /// <summary>
-        /// Nothing shown ever raises this event.
-        /// </summary>
         private EventHandler ribbonStyleChanged;
         public event EventHandler OnRibbonStyleChanged { add { ribbonStyleChanged += value; } remove { ribbonStyleChanged -= value; } }
         private int _ExpandedHeight;
@@ -303,12 +300,15 @@ namespace CharRibbon
             // is neither centred nor clipped.
             e.Graphics.DrawString(this.TabPages[e.Index].Text, e.Font, bb.Brush, e.Bounds.X, e.Bounds.Y, strFormat);
             bb.Dispose();
-            // A new filled panel is added to the page on every draw of that tab. Each repaint adds
-            // another one to the page's Controls collection, so their number grows with every
-            // redraw.
-            TabRibbonPanel p = new TabRibbonPanel();
+            // Each page holds one filled panel, added on the first draw of its tab; later draws
+            // restyle that one.
+            TabRibbonPanel p = null;
+            foreach (Control c in this.TabPages[e.Index].Controls)
+                if (c is TabRibbonPanel) p = (TabRibbonPanel)c;
+            bool added = p == null;
+            if (added) p = new TabRibbonPanel();
             p.Dock = DockStyle.Fill;
-            // Custom leaves the panel at its default style, the first enum member, which is
+            // Custom leaves the panel's style as it is; a new panel has the first enum member,
             // Office2007Black.
             switch (Style)
             {
@@ -322,7 +322,7 @@ namespace CharRibbon
                     p.Style = TabRibbonPanel.e_Style.Office2007Silver;
                     break;
             }
-            this.TabPages[e.Index].Controls.Add(p);
+            if (added) this.TabPages[e.Index].Controls.Add(p);
             outlinepath.Dispose();
         }
     }

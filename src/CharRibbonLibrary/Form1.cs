@@ -18,8 +18,9 @@ namespace CharRibbonLibrary
         /// </summary>
         private void office2007SilverToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // All three handlers set the same eight controls. A themed control added to the form
+            // All three handlers set the same nine controls. A themed control added to the form
             // must go into all three, or it keeps whatever look it had.
+            charRibbon1.Style = CharRibbon.CharRibbon.e_Style.Office2007Silver;
             ribbonPaneltab1.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Silver;
             ribbonPaneltab2.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Silver;
             ribbonPaneltab3.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Silver;
@@ -36,6 +37,7 @@ namespace CharRibbonLibrary
 
         private void office2007BlackToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            charRibbon1.Style = CharRibbon.CharRibbon.e_Style.Office2007Black;
             ribbonPaneltab1.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Black;
             ribbonPaneltab2.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Black;
             ribbonPaneltab3.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Black;
@@ -50,6 +52,7 @@ namespace CharRibbonLibrary
 
         private void office2007BlueToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            charRibbon1.Style = CharRibbon.CharRibbon.e_Style.Office2007Blue;
             ribbonPaneltab1.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Blue;
             ribbonPaneltab2.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Blue;
             ribbonPaneltab3.Style = CharRibbon.RibbonPaneltab.e_Style.Office2007Blue;

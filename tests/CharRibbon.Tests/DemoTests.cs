@@ -8,7 +8,7 @@ namespace CharRibbon.Tests
 {
     public class DemoTests
     {
-        static readonly string[] Themed = { "ribbonPaneltab1", "ribbonPaneltab2", "ribbonPaneltab3", "ribbonPaneltab4",
+        static readonly string[] Themed = { "charRibbon1", "ribbonPaneltab1", "ribbonPaneltab2", "ribbonPaneltab3", "ribbonPaneltab4",
             "charButton1", "charButton2", "charStatusStrip1", "charVBCodeStyleToolStrip1" };
 
         static ToolStripDropDownButton ThemeButton(Form form)
@@ -38,7 +38,9 @@ namespace CharRibbon.Tests
         {
             using (var form = Ui.Show(new Form1()))
             {
+                var page = form.Controls.OfType<CharRibbon>().Single().TabPages[1];
                 var looks = new Color[3];
+                var pageLooks = new Color[3];
                 int n = 0;
                 foreach (ToolStripItem item in ThemeButton(form).DropDownItems)
                 {
@@ -46,9 +48,11 @@ namespace CharRibbon.Tests
                     string theme = "Office2007" + item.Text.Split(' ').Last();
                     foreach (string name in Themed)
                         Assert.Equal(theme, Ui.StyleOf(Ui.Find<Control>(form, name)));
-                    looks[n++] = Ui.Pixel(Ui.Find<Control>(form, "charStatusStrip1"), 200, 5);
+                    looks[n] = Ui.Pixel(Ui.Find<Control>(form, "charStatusStrip1"), 200, 5);
+                    pageLooks[n++] = Ui.Pixel(page.Controls.OfType<TabRibbonPanel>().Single(), 300, 0);
                 }
                 Assert.Equal(3, looks.Distinct().Count());
+                Assert.Equal(3, pageLooks.Distinct().Count());
             }
         }
 

@@ -62,6 +62,20 @@ namespace CharRibbon.Tests
             return new Point(rectangle.X + rectangle.Width / 2, rectangle.Y + rectangle.Height / 2);
         }
 
+        /// <summary>Whether two colours differ by at most three in each channel.</summary>
+        public static bool Near(Color expected, Color actual)
+        {
+            return Math.Abs(expected.R - actual.R) <= 3 && Math.Abs(expected.G - actual.G) <= 3 && Math.Abs(expected.B - actual.B) <= 3;
+        }
+
+        public static bool Holds(Bitmap bitmap, Rectangle area, Color colour)
+        {
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                    if (Near(colour, bitmap.GetPixel(x, y))) return true;
+            return false;
+        }
+
         public static string StyleOf(Control control)
         {
             return control.GetType().GetProperty("Style").GetValue(control, null).ToString();
