@@ -10,7 +10,7 @@ namespace CharRibbon
         {
             base.OnPaintBackground(e);
             // Solid blue covers whatever the base background pass drew.
-            e.Graphics.FillRectangle(Brushes.Blue, Bounds);
+            e.Graphics.FillRectangle(Brushes.Blue, ClientRectangle);
         }
     }
 }

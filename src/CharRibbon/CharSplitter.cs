@@ -7,6 +7,10 @@ namespace CharRibbon
     public class CharSplitter : System.Windows.Forms.Panel
     {
         private System.Drawing.Color _SplitterColor = System.Drawing.Color.LightGray;
+        public CharSplitter()
+        {
+            Attributes();
+        }
         private void Attributes()
         {
             this.Size = new System.Drawing.Size(2, 23);

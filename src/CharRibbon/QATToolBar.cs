@@ -73,6 +73,7 @@ namespace CharRibbon
             // Runs on every control creation, so each time the handle is created another item is
             // added to RibbonContext.
             RibbonContext.Items.Add("hello!!");
+            ContextMenuStrip = RibbonContext;
 
             
         }

@@ -49,7 +49,6 @@ namespace CharRibbon.Tests
         public static void Raise(Control control, string handler, EventArgs args)
         {
             control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
-            Application.DoEvents();
         }
 
         public static MouseEventArgs MouseAt(Point point, int clicks = 1, MouseButtons button = MouseButtons.Left)
