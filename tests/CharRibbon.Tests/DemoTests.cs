@@ -47,8 +47,8 @@ namespace CharRibbon.Tests
                     item.PerformClick();
                     string theme = "Office2007" + item.Text.Split(' ').Last();
                     foreach (string name in Themed)
-                        Assert.Equal(theme, Ui.StyleOf(Ui.Find<Control>(form, name)));
-                    looks[n] = Ui.Pixel(Ui.Find<Control>(form, "charStatusStrip1"), 200, 5);
+                        Assert.Equal(theme, Ui.StyleOf(Ui.Find(form, name)));
+                    looks[n] = Ui.Pixel(Ui.Find(form, "charStatusStrip1"), 200, 5);
                     pageLooks[n++] = Ui.Pixel(page.Controls.OfType<TabRibbonPanel>().Single(), 300, 0);
                 }
                 Assert.Equal(3, looks.Distinct().Count());

@@ -27,9 +27,9 @@ namespace CharRibbon.Tests
             return Show(form);
         }
 
-        public static T Find<T>(Control root, string name) where T : Control
+        public static Control Find(Control root, string name)
         {
-            return (T)root.Controls.Find(name, true).Single();
+            return root.Controls.Find(name, true).Single();
         }
 
         public static Bitmap Draw(Control control)
@@ -51,9 +51,9 @@ namespace CharRibbon.Tests
             control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
         }
 
-        public static MouseEventArgs MouseAt(Point point, int clicks = 1, MouseButtons button = MouseButtons.Left)
+        public static MouseEventArgs MouseAt(Point point, int clicks = 1)
         {
-            return new MouseEventArgs(button, clicks, point.X, point.Y, 0);
+            return new MouseEventArgs(MouseButtons.Left, clicks, point.X, point.Y, 0);
         }
 
         public static Point Centre(Rectangle rectangle)
