@@ -25,6 +25,7 @@ namespace CharRibbon
             // A 12x12 DrawRectangle covers 13x13 pixels, one more each way than the fill.
             G.DrawRectangle(RectanglePen, RectanglePenArea);
             RectanglePen.Dispose();
+            G.Dispose();
         }
 
 
@@ -45,7 +46,7 @@ namespace CharRibbon
 
                     Rectangle RectangleBrushArea = new Rectangle(0, 1, 12, 12);
                     G.FillRectangle(brush, RectangleBrushArea);
-                
+                    brush.Dispose();
             }
            
         }

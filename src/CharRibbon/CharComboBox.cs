@@ -55,6 +55,7 @@ namespace CharRibbon
 
         protected override void OnMouseHover(EventArgs e)
         {
+            base.OnMouseHover(e);
             _IsHovered = true;
         }
 

@@ -29,6 +29,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         protected override void OnMouseLeave(EventArgs eventargs)
@@ -44,6 +45,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         protected override void OnLeave(EventArgs e)
@@ -59,6 +61,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         protected override void OnMouseEnter(EventArgs eventargs)
@@ -74,6 +77,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         protected override void OnMouseCaptureChanged(EventArgs e)
@@ -89,6 +93,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         protected override void OnMouseUp(MouseEventArgs mevent)
@@ -104,6 +109,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         protected override void OnMouseDown(MouseEventArgs mevent)
@@ -119,6 +125,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         protected override void OnMouseClick(MouseEventArgs e)
@@ -134,6 +141,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         protected override void OnMouseHover(EventArgs e)
@@ -156,8 +164,11 @@ namespace CharRibbon
 
             // Drawn last so the 12x12 outline sits above ring and dot. OnPaint does not draw it,
             // so the next repaint removes the whole hover look.
-            G.DrawEllipse(new Pen(ColorTranslator.FromHtml("#0000FF")), 0, 2, 12, 12);
-
+            Pen OutlinePen = new Pen(ColorTranslator.FromHtml("#0000FF"));
+            G.DrawEllipse(OutlinePen, 0, 2, 12, 12);
+            OutlinePen.Dispose();
+            RadioButtonPen.Dispose();
+            G.Dispose();
         }
 
         protected override void OnMouseMove(MouseEventArgs mevent)
@@ -173,7 +184,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
-
+            G.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs pevent)
@@ -205,6 +216,7 @@ namespace CharRibbon
                 G.FillEllipse(RadioButtonPen.Brush, 2, 4, 7, 7);
                 RadioButtonPen.Dispose();
             }
+            G.Dispose();
         }
 
         

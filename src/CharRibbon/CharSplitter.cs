@@ -20,7 +20,7 @@ namespace CharRibbon
         public System.Drawing.Color SplitterColor
         {
             get { return _SplitterColor; }
-            set { _SplitterColor = value; }
+            set { _SplitterColor = value; this.Invalidate(); }
         }
 
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
