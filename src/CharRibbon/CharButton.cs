@@ -76,8 +76,13 @@ namespace CharRibbon
 		232, 245)};
 
             System.Drawing.Drawing2D.ColorBlend cb = new System.Drawing.Drawing2D.ColorBlend();
-            // A Custom style assigns no colours here, so the brush receives the blend with its
-            // default contents.
+            // A Custom style has no gradient of its own: it fills with BackColor.
+            if ((Style == e_Style.Custom))
+            {
+                cb.Colors = new System.Drawing.Color[] {this.BackColor, this.BackColor};
+                cb.Positions = new float[] {0, 1};
+            }
+
             if ((Style == e_Style.Office2007Blue))
             {
                 cb.Colors = c1blue;
@@ -101,6 +106,7 @@ namespace CharRibbon
             System.Drawing.Drawing2D.LinearGradientBrush bgb = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, System.Drawing.Color.White, System.Drawing.Color.White, 90f, false);
             bgb.InterpolationColors = cb;
             g.FillRectangle(bgb, this.ClientRectangle);
+            bgb.Dispose();
 
             if ((Checked == true))
             {
@@ -113,9 +119,7 @@ namespace CharRibbon
                 System.Drawing.Drawing2D.ColorBlend colb = new System.Drawing.Drawing2D.ColorBlend();
                 colb.Colors = c11;
                 colb.Positions = p12;
-                // This brush uses Bounds, so the gradient is placed in parent coordinates while
-                // the fill covers only the client area.
-                System.Drawing.Drawing2D.LinearGradientBrush lgbc = new System.Drawing.Drawing2D.LinearGradientBrush(this.Bounds, System.Drawing.Color.White, System.Drawing.Color.White, 90f, false);
+                System.Drawing.Drawing2D.LinearGradientBrush lgbc = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, System.Drawing.Color.White, System.Drawing.Color.White, 90f, false);
                 lgbc.InterpolationColors = colb;
                 g.FillRectangle(lgbc, this.ClientRectangle);
                 lgbc.Dispose();
@@ -148,6 +152,7 @@ namespace CharRibbon
             g.DrawString(this.Text, this.Font, pen.Brush, (this.Width / 2), (this.Height / 2), stfrrmt);
 
             pen.Dispose();
+            stfrrmt.Dispose();
         }
     }
 

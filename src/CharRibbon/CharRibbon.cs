@@ -360,8 +360,12 @@ namespace CharRibbon
 									   Color.FromArgb(216,232,245)};
             float[] fltPos2 ={ 0.0f, 0.4f, 1.0f };
             ColorBlend bClrBlend = new ColorBlend();
-            // Custom matches none of these branches, so the blend keeps no colours assigned, and
-            // assigning it to the brush below will probably throw.
+            // Custom has no gradient of its own: it fills with BackColor.
+            if (Style == e_Style.Custom)
+            {
+                bClrBlend.Colors = new Color[] { this.BackColor, this.BackColor };
+                bClrBlend.Positions = new float[] { 0.0f, 1.0f };
+            }
             if (Style == e_Style.Office2007Blue)
             {
                 bClrBlend.Colors = clrsBlend2;
@@ -496,8 +500,8 @@ namespace CharRibbon
             lgBrush.InterpolationColors = bClrBlend;
             e.FillRectangle(lgBrush, this.ClientRectangle);
             // The pen only carries a gradient brush picked by theme; every enum member has a case,
-            // so the transparent default is always replaced. The pen, its brush and the gray
-            // outline pen are not disposed here.
+            // so the transparent default is always replaced. The gradient brush set on the pen is
+            // not disposed here.
             Pen bg = new Pen(Color.Transparent);
             switch (Style)
             {
@@ -515,9 +519,12 @@ namespace CharRibbon
                     break;
             }
             e.FillPath(bg.Brush, _Path);
+            bg.Dispose();
             StringFormat f = new StringFormat();
             f.Alignment = StringAlignment.Center;
-            e.DrawPath(new Pen(Color.LightGray), _Out);
+            Pen outline = new Pen(Color.LightGray);
+            e.DrawPath(outline, _Out);
+            outline.Dispose();
             Pen bb = new Pen(this.ForeColor);
             switch (Style)
             {
@@ -535,6 +542,7 @@ namespace CharRibbon
             // the caption strip.
             e.DrawString(text, this.Font, bb.Brush, this.Width / 2, this.Height / 2 + this.Height / 2 - 15, f);
             bb.Dispose();
+            f.Dispose();
 
             lgBrush.Dispose();
             _Out.Dispose();
@@ -643,13 +651,11 @@ namespace CharRibbon
             base.OnMouseHover(e);
         }
         /// <summary>
-        /// Paints over the base text using this.Bounds, which is in the parent strip's coordinates.
-        /// For a label not at the strip origin, the gradient is offset inside the item's own
-        /// graphics, so it draws over the text.
+        /// Fills the label's own area with the orange gradient, then lets the base draw the text
+        /// over it.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
             Color[] clrsBlend = {
 									   Color.FromArgb(251,219,181),
 									   Color.FromArgb(253,183,89),
@@ -660,12 +666,13 @@ namespace CharRibbon
             ColorBlend bClrBlend = new ColorBlend();
             bClrBlend.Colors = clrsBlend;
             bClrBlend.Positions = fltPos;
-            LinearGradientBrush lgBrush = new LinearGradientBrush(this.Bounds, Color.White, Color.White, 90.00F, false);
+            LinearGradientBrush lgBrush = new LinearGradientBrush(new Rectangle(Point.Empty, this.Size), Color.White, Color.White, 90.00F, false);
 
 
             lgBrush.InterpolationColors = bClrBlend;
-            e.Graphics.FillRectangle(lgBrush, this.Bounds);
+            e.Graphics.FillRectangle(lgBrush, new Rectangle(Point.Empty, this.Size));
             lgBrush.Dispose();
+            base.OnPaint(e);
         }
     }
     public class CharVBCodeStyleToolStrip : ToolStrip

@@ -81,9 +81,13 @@ namespace CharRibbon
             System.Drawing.Color[] c1blue = new System.Drawing.Color[] {System.Drawing.Color.FromArgb(220, 231, 244), System.Drawing.Color.FromArgb(204, 220, 238), System.Drawing.Color.FromArgb(216,
 		232, 245)};
 
-            // For Custom no branch assigns colours, so the blend keeps its default contents when
-            // it reaches the brush.
+            // Custom has no gradient of its own: it fills with BackColor.
             System.Drawing.Drawing2D.ColorBlend cb = new System.Drawing.Drawing2D.ColorBlend();
+            if ((Style == e_Style.Custom))
+            {
+                cb.Colors = new System.Drawing.Color[] {this.BackColor, this.BackColor};
+                cb.Positions = new float[] {0, 1};
+            }
             if ((Style == e_Style.Office2007Blue))
             {
                 cb.Colors = c1blue;
@@ -108,6 +112,7 @@ namespace CharRibbon
             System.Drawing.Drawing2D.LinearGradientBrush bgb = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, System.Drawing.Color.White, System.Drawing.Color.White, 90f, false);
             bgb.InterpolationColors = cb;
             g.FillRectangle(bgb, this.ClientRectangle);
+            bgb.Dispose();
 
             if ((Checked == true))
             {
@@ -120,10 +125,7 @@ namespace CharRibbon
                 System.Drawing.Drawing2D.ColorBlend colb = new System.Drawing.Drawing2D.ColorBlend();
                 colb.Colors = c11;
                 colb.Positions = p12;
-                // This brush is sized from Bounds (parent coordinates) while the fill uses
-                // ClientRectangle, so the gradient is positioned relative to the control's
-                // location on its parent.
-                System.Drawing.Drawing2D.LinearGradientBrush lgbc = new System.Drawing.Drawing2D.LinearGradientBrush(this.Bounds, System.Drawing.Color.White, System.Drawing.Color.White, 90f, false);
+                System.Drawing.Drawing2D.LinearGradientBrush lgbc = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, System.Drawing.Color.White, System.Drawing.Color.White, 90f, false);
                 lgbc.InterpolationColors = colb;
                 g.FillRectangle(lgbc, this.ClientRectangle);
 
@@ -133,15 +135,13 @@ namespace CharRibbon
 
             if ((this.Image != null) && (this.ImageAlign == System.Drawing.ContentAlignment.MiddleCenter))
             {
-                // The image's top-left corner, not its centre, is placed at the middle of the
-                // button, so it extends right and down from there.
-                g.DrawImage(this.Image, (this.Width / 2), (this.Height / 2));
+                // The image's centre is placed at the middle of the button.
+                g.DrawImage(this.Image, (this.Width - this.Image.Width) / 2, (this.Height - this.Image.Height) / 2);
             }
             if ((this.Image != null) && (this.ImageAlign == System.Drawing.ContentAlignment.TopCenter))
             {
-                // Height/2 minus Height/2 is zero, so the image's top edge is drawn at y = -5 for
-                // any height.
-                g.DrawImage(this.Image, (this.Width / 2), ((this.Height / 2) - (this.Height / 2) - 5));
+                // Centred across the button, with its top edge on the button's top edge.
+                g.DrawImage(this.Image, (this.Width - this.Image.Width) / 2, 0);
             }
 
             System.Drawing.StringFormat stfrrmt = new System.Drawing.StringFormat();
@@ -167,6 +167,7 @@ namespace CharRibbon
             g.DrawString(this.Text, this.Font, pen.Brush, (this.Width / 2), (this.Height / 2), stfrrmt);
 
             pen.Dispose();
+            stfrrmt.Dispose();
         }
     }
 

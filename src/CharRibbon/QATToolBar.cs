@@ -85,8 +85,6 @@ namespace CharRibbon
         /// <param name="e">A <see cref="PaintEventArgs"/> that contains the event data.</param>
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
-
             // Starts as Color.Transparent so styles without a case in the switch leave the fill
             // invisible.
             SolidBrush brush = new SolidBrush(Color.Transparent);
@@ -98,10 +96,12 @@ namespace CharRibbon
                     break;
             }
 
-            // The fill runs after base.OnPaint, so it covers whatever the base drew; only
+            // The fill runs before base.OnPaint, so the items are drawn over it; only
             // Office2007Black gives an opaque grey, the other styles fill with Color.Transparent.
             e.Graphics.FillRectangle(brush, ClientRectangle); //Draw background
             brush.Dispose();  //Cleanup
+
+            base.OnPaint(e);
         }
 
         #endregion Event Overriders

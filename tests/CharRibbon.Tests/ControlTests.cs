@@ -20,19 +20,24 @@ namespace CharRibbon.Tests
         [Fact]
         public void CharButtonClickDrawsTheHighlightForOnePaint()
         {
-            var button = new CharButton { Size = new Size(80, 50), Text = "Go" };
+            // Away from its parent's origin, where a gradient laid out in the parent's coordinates shifts.
+            var button = new CharButton { Size = new Size(80, 50), Text = "Go", Location = new Point(0, 60) };
             using (Ui.ShowOnForm(button))
             {
                 Ui.Raise(button, "OnMouseClick", Ui.MouseAt(new Point(5, 5)));
                 Assert.True(Ui.Near(OrangeMiddle, Ui.Pixel(button, 3, 20)));
                 Assert.True(Ui.Near(BlackMiddle, Ui.Pixel(button, 3, 20)));
+                // Custom has no gradient of its own: it fills with BackColor.
+                button.BackColor = Color.Red;
+                button.Style = CharButton.e_Style.Custom;
+                Assert.Equal(Color.Red.ToArgb(), Ui.Pixel(button, 3, 20).ToArgb());
             }
         }
 
         [Fact]
         public void CharToggleButtonFlipsOnEachClickAndPaintsOrangeWhileChecked()
         {
-            var toggle = new CharToggleButton { Size = new Size(80, 50), Text = "Go" };
+            var toggle = new CharToggleButton { Size = new Size(80, 50), Text = "Go", Location = new Point(0, 60) };
             using (Ui.ShowOnForm(toggle))
             {
                 Ui.Raise(toggle, "OnMouseClick", Ui.MouseAt(new Point(5, 5)));
@@ -43,6 +48,28 @@ namespace CharRibbon.Tests
                 Ui.Raise(toggle, "OnMouseClick", Ui.MouseAt(new Point(5, 5)));
                 Assert.False(toggle.Checked);
                 Assert.True(Ui.Near(BlackMiddle, Ui.Pixel(toggle, 3, 20)));
+                toggle.BackColor = Color.Red;
+                toggle.Style = CharToggleButton.e_Style.Custom;
+                Assert.Equal(Color.Red.ToArgb(), Ui.Pixel(toggle, 3, 20).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void CharToggleButtonPlacesItsImageByImageAlign()
+        {
+            var image = new Bitmap(16, 16);
+            using (Graphics g = Graphics.FromImage(image)) g.Clear(Color.Red);
+            var middle = new CharToggleButton { Size = new Size(80, 50), Image = image, ImageAlign = ContentAlignment.MiddleCenter };
+            var top = new CharToggleButton { Size = new Size(80, 50), Image = image, ImageAlign = ContentAlignment.TopCenter, Location = new Point(100, 0) };
+            using (Ui.ShowOnForm(middle, top))
+            using (Bitmap drawnMiddle = Ui.Draw(middle))
+            using (Bitmap drawnTop = Ui.Draw(top))
+            {
+                // The image's corners: centred in the button, or centred along its top edge.
+                Assert.Equal(Color.Red.ToArgb(), drawnMiddle.GetPixel(32, 17).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), drawnMiddle.GetPixel(47, 32).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), drawnTop.GetPixel(32, 0).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), drawnTop.GetPixel(47, 15).ToArgb());
             }
         }
 
@@ -146,9 +173,18 @@ namespace CharRibbon.Tests
         public void QATToolBarPaintsBlackGreyAndHandsOnItsMenu()
         {
             var toolbar = new QATToolBar();
+            var label = new CharToolStripLabel { Text = "Second" };
+            toolbar.Items.AddRange(new ToolStripItem[] { new ToolStripLabel("First"), label });
             using (Ui.ShowOnForm(toolbar))
             {
-                Assert.Equal(Color.FromArgb(140, 142, 145).ToArgb(), Ui.Pixel(toolbar, 200, 5).ToArgb());
+                using (Bitmap drawn = Ui.Draw(toolbar))
+                {
+                    Assert.Equal(Color.FromArgb(140, 142, 145).ToArgb(), drawn.GetPixel(200, 5).ToArgb());
+                    // The items' text shows over the grey; the CharToolStripLabel's over its own orange.
+                    Assert.True(Ui.Holds(drawn, toolbar.Items[0].Bounds, Color.Black));
+                    Assert.True(Ui.Holds(drawn, new Rectangle(label.Bounds.X, label.Bounds.Y, 2, label.Bounds.Height), OrangeMiddle));
+                    Assert.True(Ui.Holds(drawn, label.Bounds, Color.Black));
+                }
                 Assert.Equal("hello!!", Assert.Single(toolbar.ContextMenuStrip.Items.Cast<ToolStripItem>()).Text);
             }
         }

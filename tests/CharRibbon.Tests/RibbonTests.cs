@@ -67,12 +67,14 @@ namespace CharRibbon.Tests
         [Fact]
         public void TabRibbonPanelPaintsEachThemesGradient()
         {
-            var panel = new TabRibbonPanel { Size = new Size(100, 100) };
+            var panel = new TabRibbonPanel { Size = new Size(100, 100), BackColor = Color.Red };
             var cases = new[]
             {
                 Tuple.Create(TabRibbonPanel.e_Style.Office2007Black, Color.FromArgb(205, 210, 217), Color.FromArgb(190, 196, 204)),
                 Tuple.Create(TabRibbonPanel.e_Style.Office2007Silver, Color.FromArgb(238, 241, 246), Color.FromArgb(226, 229, 234)),
                 Tuple.Create(TabRibbonPanel.e_Style.Office2007Blue, Color.FromArgb(220, 231, 244), Color.FromArgb(204, 220, 238)),
+                // Custom has no gradient of its own: it fills with BackColor.
+                Tuple.Create(TabRibbonPanel.e_Style.Custom, Color.Red, Color.Red),
             };
             using (Ui.ShowOnForm(panel))
             {
