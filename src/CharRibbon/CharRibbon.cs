@@ -300,6 +300,7 @@ namespace CharRibbon
             // is neither centred nor clipped.
             e.Graphics.DrawString(this.TabPages[e.Index].Text, e.Font, bb.Brush, e.Bounds.X, e.Bounds.Y, strFormat);
             bb.Dispose();
+            strFormat.Dispose();
             // Each page holds one filled panel, added on the first draw of its tab; later draws
             // restyle that one.
             TabRibbonPanel p = null;
